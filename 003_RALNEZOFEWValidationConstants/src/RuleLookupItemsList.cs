@@ -9,6 +9,13 @@ public class RuleLookupItemsList
     /// afterwards.
     /// </summary>
     private static readonly List<RuleLookupItem> _ruleLookupItems;
+
+    /// <summary>
+    /// Categories of the year-coded bands: current position and further education durations.
+    /// </summary>
+    public const int PrefixYearCodeEqual = (int)Category.CurrentEducationDuration;
+    public const int PrefixYearCodeEqualOrLess = (int)Category.FurtherEducationDuration;
+
     static RuleLookupItemsList()
     {
         _ruleLookupItems = new List<RuleLookupItem>

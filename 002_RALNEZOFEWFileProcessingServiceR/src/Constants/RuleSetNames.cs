@@ -11,6 +11,10 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Constants
         StaffEntryToolExcluded,
         CrossField,
         CrossRecord,
-        ChildValidators
+        ChildValidators,
+        JobRole,
+        Teacher,
+        MainContract,
+        TeacherData
     }
 }

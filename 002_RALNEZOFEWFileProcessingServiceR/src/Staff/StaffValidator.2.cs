@@ -71,25 +71,27 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
                         RuleLookupValues.AcademicYearStart.AddYears(-70))
                     .WithState(s => BuildErrorMessageParameters(nameof(s.EmploymentStartDate), s.EmploymentStartDate))
                     .WithErrorCode("BR_EmploymentStartDate_03");
+
+                BR_FTE_01();
             });
 
         // EmploymentEndDate
         When(
             s => s.EmploymentEndDateSpecified,
-            () => { });
+            () => BR_EmploymentEndDate_01());
 
         // ReasonForLeaving
         When(
             s => s.ReasonForLeavingSpecified,
-            () => { });
+            () => BR_ReasonForLeaving_01());
 
         When(
             s => s.CurrentPositionDuration > 0,
-            () => { });
+            () => BR_CurrentPositionDuration_01());
 
         When(
             s => s.FurtherEducationDuration > 0,
-            () => { });
+            () => BR_FurtherEducationDuration_01());
     }
 
     public int CalculateDifferenceBasedOnEmploymentStartDate(DateOnly academicYearEnd, DateOnly employmentStartDate, DateOnly employmentEndDate)
@@ -139,6 +141,8 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
                             "SubRole", GetSubRoles(s.JobRole)
                         }
                     })).WithErrorCode("CF_MainRole_06");
+
+                AddDuplicateSubRoleRule();
             });
     }
 

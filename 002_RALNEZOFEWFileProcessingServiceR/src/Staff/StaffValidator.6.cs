@@ -4,8 +4,6 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
     using RALNEZO.FEW.FileProcessingService.Model.Loose;
     using FluentValidation;
     using static RALNEZO.FEW.ValidationConstants.RuleLookupValues;
-    using ErrorMessageLookupValues = RALNEZO.FEW.ValidationConstants.ErrorMessageLookupValues;
-    using ValidationConstantsConstants = RALNEZO.FEW.ValidationConstants.Constants;
 
     public partial class StaffValidator : Abstract.AbstractFileValidationValidator<MessageStaffData>
     {

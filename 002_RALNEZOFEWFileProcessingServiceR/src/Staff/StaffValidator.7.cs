@@ -5,7 +5,7 @@ using FluentValidation;
 
 namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
 {
-    public class StaffValidator : AbstractFileValidationValidator<MessageStaffData>
+    public partial class StaffValidator : AbstractFileValidationValidator<MessageStaffData>
     {
         public StaffValidator()
         {

@@ -14,10 +14,10 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
 {
     /// <summary>
     /// Validates one staff record. Child validators run only under the ChildValidators rule set;
-    /// field and cross-field rules are added only when their methods are called, because the
-    /// constructor registers just the child set.
+    /// the field, business, cross-field and cross-record sets come from ConfigureRuleSets, which
+    /// the base constructor registers.
     /// </summary>
-    public class StaffValidator : AbstractFileValidationValidator<MessageStaffData>
+    public partial class StaffValidator : AbstractFileValidationValidator<MessageStaffData>
     {
         private const int MostSeniorLeaderSalaryMax = 1000000;
         private const int ManagerSalaryMax = 500000;
@@ -77,6 +77,14 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             // MainContract uses the _ME suffix while the other required fields use _MA; reports
             // keyed on error code must keep the two apart.
             RuleFor(afr => afr.MainContract).NotNull().WithErrorCode("FD_MainContract_ME");
+        }
+
+        /// <summary>
+        /// Reference-data checks, which the staff entry tool leaves out.
+        /// </summary>
+        public void StaffEntryToolExcludedRules()
+        {
+            BR_CampId_01();
         }
 
         /// <summary>
@@ -274,6 +282,85 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             // This covers a null JobRole list too. When no role has Role 3 and TeacherData is
             // present, the not-provided group applies.
             When(x => (x.JobRole == null || x.JobRole.All(r => r.Role != 3)) && x.TeacherData != null, () => RuleSet(RuleSetNames.TeacherData.ToString(), TeacherDataValidationRules.LocalEmployerNotProvidedTeacherDataValidations));
+
+            AddNINumber01Rule();
+        }
+
+        /// <summary>
+        /// Registers the rules of each group under the rule set name.
+        /// </summary>
+        private void RuleSet(string ruleSetName, params Enum[] groups)
+        {
+            base.RuleSet(ruleSetName, () =>
+            {
+                foreach (Enum group in groups)
+                {
+                    AddRuleGroup(group);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Adds the rule methods that a group names; a group that holds no rule adds nothing.
+        /// </summary>
+        private void AddRuleGroup(Enum group)
+        {
+            switch (group)
+            {
+                case JobRoleValidationRules.ReasonForLeaving:
+                    When(x => !x.ReasonForLeavingSpecified, AddReasonForLeavingWithoutEndDateRule);
+                    When(x => x.ReasonForLeavingSpecified, AddReasonForLeavingWithEndDateRule);
+                    break;
+                case JobRoleValidationRules.SeniorLeaderJobRolesRuleSet:
+                    AddSeniorLeaderInvalidSubRoleRule();
+                    AddSeniorLeaderSubRoleOutsideRoleRule();
+                    break;
+                case JobRoleValidationRules.ManagerSubRolesRuleSet:
+                    AddSubRoleManager01Rule();
+                    AddSubRoleManager02Rule();
+                    break;
+                case JobRoleValidationRules.TeacherSubRolesRuleSet:
+                    AddSubRoleTeacher01Rule();
+                    AddSubRoleTeacher02Rule();
+                    break;
+                case JobRoleValidationRules.SupportSubRolesRuleSet:
+                    AddSubRoleSupport01Rule();
+                    AddSubRoleSupport02Rule();
+                    break;
+                case JobRoleValidationRules.AdministrativeSupportSubRolesRuleSet:
+                    AddSubRoleAdministration01Rule();
+                    AddSubRoleAdministration02Rule();
+                    break;
+                case MainContractValidationRules.ContractedHoursRuleSet:
+                    AddFteWeekContractedHoursRule();
+                    break;
+                case MainContractValidationRules.AnnualSalaryRuleSet:
+                    AddFullTimeSalaryRule();
+                    break;
+                case MainContractValidationRules.WeeklyContractedHoursRuleSet:
+                    AddScaledAnnualSalaryRule();
+                    break;
+                case MainContractValidationRules.HourlyRateRuleSet:
+                    AddScaledHourlyPayRule();
+                    break;
+                case MainContractValidationRules.MostSeniorLeaderContractsRuleSet:
+                    AddMostSeniorLeaderPayRules();
+                    break;
+                case MainContractValidationRules.ManagerContractsRuleSet:
+                    AddManagerPayRules();
+                    break;
+                case MainContractValidationRules.SupportStaffContractsRuleSet:
+                    AddTeacherPayRules();
+                    break;
+                case TeacherDataValidationRules.LocalEmployerProvidedTeacherDataValidations:
+                    CF_TeacherData_01();
+                    AddParticipatedInTelviLioProgrammes01Rule();
+                    break;
+                case TeacherDataValidationRules.LocalEmployerNotProvidedTeacherDataValidations:
+                    CF_TeacherData_02();
+                    CF_StaffData_02();
+                    break;
+            }
         }
     }
 }
