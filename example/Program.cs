@@ -1,4 +1,3 @@
-using System.Xml.Serialization;
 using FluentValidation;
 using FluentValidation.Results;
 using RALNEZO.FEW.FileProcessingService.Example;
@@ -15,11 +14,7 @@ if (args.Length == 0 || !File.Exists(args[0]))
     return 1;
 }
 
-Message message;
-using (FileStream stream = File.OpenRead(args[0]))
-{
-    message = (Message)new XmlSerializer(typeof(Message)).Deserialize(stream);
-}
+Message message = ReturnReader.Read(args[0]);
 
 StaffValidator staffValidator = SampleReferenceData.CreateStaffValidator();
 string[] allRuleSets = new RuleSetNameBuilder().IncludeAllRuleSets().Build().Split(',');

@@ -1,4 +1,3 @@
-using System.Xml.Serialization;
 using FluentValidation;
 using FluentValidation.Results;
 using RALNEZO.FEW.FileProcessingService.Example;
@@ -13,11 +12,7 @@ namespace RALNEZO.FEW.FileProcessingService.Tests;
 /// </summary>
 internal static class Sample
 {
-    public static Message Read()
-    {
-        using FileStream stream = File.OpenRead(Path.Combine(AppContext.BaseDirectory, "return.xml"));
-        return (Message)new XmlSerializer(typeof(Message)).Deserialize(stream);
-    }
+    public static Message Read() => ReturnReader.Read(Path.Combine(AppContext.BaseDirectory, "return.xml"));
 
     /// <summary>
     /// A fresh copy of the example's record with right data.
