@@ -20,7 +20,7 @@ public class RuleLookupItemsList
     {
         _ruleLookupItems = new List<RuleLookupItem>
         {
-             new(183, 1, Category.CurrentEducationDuration, 0, 1),
+             new(183, 1, Category.CurrentEducationDuration, 0, 0),
              new(184, 2, Category.CurrentEducationDuration, 1, 3),
              new(185, 3, Category.CurrentEducationDuration, 4, 10),
              new(186, 4, Category.CurrentEducationDuration, 11, 20),

@@ -69,6 +69,16 @@ public class FieldBusinessRuleTests
     }
 
     [Fact]
+    public void FirstNamePatternWithoutCampusId()
+    {
+        MessageStaffData staff = Sample.Right();
+        staff.CampusID = null;
+        staff.FirstName = "J0hn";
+
+        Assert.Contains("BR_FirstName_01", Sample.Codes(staff));
+    }
+
+    [Fact]
     public void ReasonForLeavingLookup()
     {
         MessageStaffData staff = Sample.Right();

@@ -14,6 +14,7 @@ public class LookupTests
         Assert.True(RuleLookupItemsList.CheckWhetherLookupItemIdExists(188));
         Assert.False(RuleLookupItemsList.CheckWhetherLookupItemIdExists(193));
         Assert.Equal((1, 3), (RuleLookupItemsList.GetLowerLimit(184), RuleLookupItemsList.GetUpperLimit(184)));
+        Assert.Equal((0, 0), (RuleLookupItemsList.GetLowerLimit(1, 28), RuleLookupItemsList.GetUpperLimit(1, 28)));
         Assert.Equal((21, 71), (RuleLookupItemsList.GetLowerLimit(5, 29), RuleLookupItemsList.GetUpperLimit(5, 29)));
         Assert.Equal(3, RuleLookupItemsList.GetLookupItemCode(190));
         Assert.Equal(-1, RuleLookupItemsList.GetLookupItemCode(999));

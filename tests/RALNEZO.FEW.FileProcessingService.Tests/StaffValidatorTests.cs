@@ -39,6 +39,10 @@ public class StaffValidatorTests
         Assert.Empty(validator.Validate(Sample.Right()).Errors);
         Assert.Equal(new[] { "158", "159", "162", "163", "165" }, Sample.Codes(validator.Validate(new MessageStaffData())));
         Assert.Equal(new[] { "159", "163" }, Sample.Codes(validator.Validate(unknownCodes)));
+        Assert.Equal(
+            "Check and update the number of years, months, weeks or days you have spent on further learning opportunities.",
+            validator.Validate(unknownCodes).Errors.Single(e => e.ErrorCode == "163").ErrorMessage);
+        Assert.Equal("Add the job roles for this staff member.", validator.Validate(new MessageStaffData()).Errors.Single(e => e.ErrorCode == "165").ErrorMessage);
     }
 
     [Theory]

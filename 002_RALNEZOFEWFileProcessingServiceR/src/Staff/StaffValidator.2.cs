@@ -13,7 +13,7 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
     {
         // FirstName
         When(
-            s => s.CampusID is not null,
+            s => s.FirstName is not null,
             () =>
             {
                 // Allows 1 to 100 characters, excluding digits, CR, LF, tab, pipe and double

@@ -69,12 +69,12 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
         private void AddScaledHourlyPayRule()
         {
             RuleFor(x => x)
-                .Must(x => x.MainContract.HourlyRate * 30 * TeacherHourlyRateMax <= 500000)
+                .Must(x => x.MainContract.HourlyRate * 30 * WeeksInYear <= 500000)
                 .WithState(s =>
                 {
                     // This repeats the Must product so the message reports the value that was
                     // tested.
-                    var scaledHourlySal = s.MainContract.HourlyRate * 30 * TeacherHourlyRateMax;
+                    var scaledHourlySal = s.MainContract.HourlyRate * 30 * WeeksInYear;
                     return BuildErrorMessageParameters(new Dictionary<string, string>()
                     {
                         { "ScaledHourlySal", scaledHourlySal.ToString() }

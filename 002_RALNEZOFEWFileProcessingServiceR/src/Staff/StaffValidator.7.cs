@@ -37,13 +37,13 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             RuleFor(s => s)
                 .Cascade(CascadeMode.Stop)
                 .Must(s => RuleLookupItemsList.CheckWhetherLookupItemCodeExists(s.FurtherEducationDuration, RuleLookupItemsList.PrefixYearCodeEqualOrLess))
-                .WithMessage("Check and update the number of years, months, weeks or days you have been in your current job role.")
+                .WithMessage("Check and update the number of years, months, weeks or days you have spent on further learning opportunities.")
                 .WithErrorCode("163");
 
             RuleFor(s => s)
                 .Cascade(CascadeMode.Stop)
                 .Must(s => s.JobRole != null)
-                .WithMessage("Add the Skills Plan Learner Number (SPLN) for this learner in the Data file.")
+                .WithMessage("Add the job roles for this staff member.")
                 .WithErrorCode("165");
         }
     }

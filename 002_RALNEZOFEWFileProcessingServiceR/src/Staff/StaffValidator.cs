@@ -26,6 +26,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
         private const int MostSeniorLeaderHourlyRateMax = 513;
         private const int ManagerHourlyRateMax = 257;
         private const int TeacherHourlyRateMax = 52;
+        private const int WeeksInYear = 52;
         private readonly ICampusIdReferenceDataCache _campusIdReferenceDataCache;
         private readonly IValidator<MessageStaffDataJobRole> _roleValidator;
         private readonly IValidator<MessageStaffDataTeacherData> _teacherValidator;
