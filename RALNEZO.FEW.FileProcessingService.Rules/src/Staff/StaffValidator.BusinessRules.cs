@@ -106,18 +106,18 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             // raises only the BR_FTE_01 warning. 1.6 raises that warning and the BR_FTE_02 error.
             // 0 or a negative value raises BR_FTE_03.
             RuleFor(s => s.FTE)
-                .LessThanOrEqualTo((decimal)1.25)
+                .LessThanOrEqualTo(WarningFTEValue)
                .WithState(s => BuildErrorMessageParameters(nameof(s.FTE), s.FTE))
                .WithErrorCode("BR_FTE_01")
                .WithSeverity(FluentValidation.Severity.Warning);
 
             RuleFor(s => s.FTE)
-                .LessThanOrEqualTo((decimal)1.5)
+                .LessThanOrEqualTo(ErrorFTEValue)
                .WithState(s => BuildErrorMessageParameters(nameof(s.FTE), s.FTE))
                .WithErrorCode("BR_FTE_02");
 
             RuleFor(s => s.FTE)
-                .GreaterThan(0)
+                .GreaterThan(ErrorMinFTEValue)
                .WithState(s => BuildErrorMessageParameters(nameof(s.FTE), s.FTE))
                .WithErrorCode("BR_FTE_03");
         }

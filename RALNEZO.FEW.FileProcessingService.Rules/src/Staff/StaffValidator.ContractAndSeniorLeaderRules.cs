@@ -30,12 +30,12 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
         private void AddFullTimeSalaryRule()
         {
             RuleFor(x => x)
-                .Must(x => Math.Round(x.MainContract.AnnualSalary / ((decimal)x.FTE), 2) <= 500000)
+                .Must(x => Math.Round(x.MainContract.AnnualSalary / x.FTE, 2) <= ContractSalaryMax)
                 .WithState(s =>
                 {
                     // This repeats the Must expression so the message shows the exact figure that
                     // was compared. Change both together.
-                    var fullTimeSalary = Math.Round(s.MainContract.AnnualSalary / ((decimal)s.FTE), 2);
+                    var fullTimeSalary = Math.Round(s.MainContract.AnnualSalary / s.FTE, 2);
                     return BuildErrorMessageParameters(new Dictionary<string, string>()
                     {
                         { "FTE", s.FTE.ToString() },
@@ -52,11 +52,11 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             // The salary is scaled to a 30-hour week. For example, 20000 for 15 hours gives 20000
             // / 0.5 = 40000.00. Zero contracted hours makes the decimal division throw.
             RuleFor(x => x)
-                .Must(x => Math.Round(x.MainContract.AnnualSalary / (x.MainContract.WeekContractedHours / 30m), 2) <= 500000)
+                .Must(x => Math.Round(x.MainContract.AnnualSalary / (x.MainContract.WeekContractedHours / RuleLookupValues.MinWorkingHours), 2) <= ContractSalaryMax)
                 .WithState(s =>
                 {
                     // This mirrors the Must expression above, and the two must stay identical.
-                    var scaledAnnualSal = Math.Round(s.MainContract.AnnualSalary / (s.MainContract.WeekContractedHours / 30m), 2);
+                    var scaledAnnualSal = Math.Round(s.MainContract.AnnualSalary / (s.MainContract.WeekContractedHours / RuleLookupValues.MinWorkingHours), 2);
                     return BuildErrorMessageParameters(new Dictionary<string, string>()
                     {
                         { "ScaledAnnualSal", scaledAnnualSal.ToString() }
@@ -69,12 +69,12 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
         private void AddScaledHourlyPayRule()
         {
             RuleFor(x => x)
-                .Must(x => x.MainContract.HourlyRate * 30 * WeeksInYear <= 500000)
+                .Must(x => x.MainContract.HourlyRate * RuleLookupValues.MinWorkingHours * RuleLookupValues.weeksPerYear <= ContractSalaryMax)
                 .WithState(s =>
                 {
                     // This repeats the Must product so the message reports the value that was
                     // tested.
-                    var scaledHourlySal = s.MainContract.HourlyRate * 30 * WeeksInYear;
+                    var scaledHourlySal = s.MainContract.HourlyRate * RuleLookupValues.MinWorkingHours * RuleLookupValues.weeksPerYear;
                     return BuildErrorMessageParameters(new Dictionary<string, string>()
                     {
                         { "ScaledHourlySal", scaledHourlySal.ToString() }
@@ -107,10 +107,8 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
 
         private void AddManagerPayRules()
         {
-            // The manager salary limit is the literal 500000, the same ceiling the calculated-pay
-            // rules use, not a named constant.
             RuleFor(x => x.MainContract.AnnualSalary)
-                .LessThanOrEqualTo(500000)
+                .LessThanOrEqualTo(ManagerSalaryMax)
                 .WithState(s => BuildErrorMessageParameters($"AnnualSalary", s.MainContract.AnnualSalary))
                 .WithErrorCode("CF_AnnualSalary_02")
                 .WithSeverity(Severity.Warning);
@@ -164,11 +162,11 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             // Role 1 and SeniorLeaderSubRoles are passed to both the check and the message
             // builder. Keep them the same so the reported sub-roles match the failure.
             RuleFor(x => x.JobRole)
-                .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, 1, RuleLookupValues.SeniorLeaderSubRoles).Any())
+                .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, RuleLookupValues.MostSeniorLeaderRoleCode, RuleLookupValues.SeniorLeaderSubRoles).Any())
                 .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
                 {
-                    { "JobRole", 1.ToString() },
-                    { "SubRole",  BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, 1, RuleLookupValues.SeniorLeaderSubRoles) }
+                    { "JobRole", RuleLookupValues.MostSeniorLeaderRoleCode.ToString() },
+                    { "SubRole",  BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, RuleLookupValues.MostSeniorLeaderRoleCode, RuleLookupValues.SeniorLeaderSubRoles) }
                 }))
                 .WithErrorCode("CF_SubRole_SeniorLeader_01");
         }
@@ -178,11 +176,11 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             // The check and both message builders take the same role and sub-role list. Changing
             // one alone would report roles that did not cause the failure.
             RuleFor(x => x.JobRole)
-                .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, 1, RuleLookupValues.SeniorLeaderSubRoles).Any())
+                .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, RuleLookupValues.MostSeniorLeaderRoleCode, RuleLookupValues.SeniorLeaderSubRoles).Any())
                 .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
                 {
-                    { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, 1, RuleLookupValues.SeniorLeaderSubRoles) },
-                    { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, 1, RuleLookupValues.SeniorLeaderSubRoles) }
+                    { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.MostSeniorLeaderRoleCode, RuleLookupValues.SeniorLeaderSubRoles) },
+                    { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.MostSeniorLeaderRoleCode, RuleLookupValues.SeniorLeaderSubRoles) }
                 }))
                 .WithErrorCode("CF_SubRole_SeniorLeader_02");
         }

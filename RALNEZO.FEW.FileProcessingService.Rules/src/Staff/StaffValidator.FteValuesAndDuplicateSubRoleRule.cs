@@ -9,11 +9,11 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
     {
 
         /// <summary>
-        /// FTE thresholds: 1.25 for a warning, 1.50 for an error, 0.0 as the error minimum.
+        /// FTE thresholds: 1.25 for a warning, 1.5 for an error, 0 as the error minimum.
         /// </summary>
         private static readonly decimal WarningFTEValue = 1.25M;
-        private static readonly decimal ErrorFTEValue = 1.50M;
-        private static readonly decimal ErrorMinFTEValue = 0.0M;
+        private static readonly decimal ErrorFTEValue = 1.5M;
+        private static readonly decimal ErrorMinFTEValue = 0M;
 
         private void AddDuplicateSubRoleRule()
         {

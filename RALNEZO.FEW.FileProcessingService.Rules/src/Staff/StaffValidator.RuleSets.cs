@@ -126,7 +126,7 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
             () =>
             {
                 // An empty JobRole array fails, because at least one entry must have Role 1.
-                _ = RuleFor(x => x.JobRole.Any(y => y.Role == 1)).Equal(true)
+                _ = RuleFor(x => x.JobRole.Any(y => y.Role == RuleLookupValues.MostSeniorLeaderRoleCode)).Equal(true)
                     .WithErrorCode("CF_MostSeniorLeader_01");
 
                 // The error parameters list every sub-role, not only those equal to MainRole.

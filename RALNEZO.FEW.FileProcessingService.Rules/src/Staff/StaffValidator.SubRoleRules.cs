@@ -19,12 +19,12 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
         // Passes only when the helper finds no offending job role entries, so one bad entry fails
         // the whole collection.
         RuleFor(x => x.JobRole)
-            .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, 2, RuleLookupValues.ManagerSubRoles).Any())
+            .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, RuleLookupValues.ManagerRoleCode, RuleLookupValues.ManagerSubRoles).Any())
             .WithErrorCode("CF_SubRole_Manager_01")
             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
             {
-                { "JobRole", 2.ToString() }, 
-                { "SubRole", BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, 2, RuleLookupValues.ManagerSubRoles) }
+                { "JobRole", RuleLookupValues.ManagerRoleCode.ToString() }, 
+                { "SubRole", BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, RuleLookupValues.ManagerRoleCode, RuleLookupValues.ManagerSubRoles) }
             }));
     }
 
@@ -35,12 +35,12 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
     private void AddSubRoleManager02Rule()
     {
         RuleFor(x => x.JobRole)
-            .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, 2, RuleLookupValues.ManagerSubRoles).Any())
+            .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, RuleLookupValues.ManagerRoleCode, RuleLookupValues.ManagerSubRoles).Any())
             .WithErrorCode("CF_SubRole_Manager_02")
             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
             {
-                { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, 2, RuleLookupValues.ManagerSubRoles) },
-                { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, 2, RuleLookupValues.ManagerSubRoles) }
+                { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.ManagerRoleCode, RuleLookupValues.ManagerSubRoles) },
+                { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.ManagerRoleCode, RuleLookupValues.ManagerSubRoles) }
             }));
     }
 
@@ -51,24 +51,24 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
     private void AddSubRoleTeacher01Rule()
     {
         RuleFor(x => x.JobRole)
-            .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, 3, RuleLookupValues.TeacherSubRoles).Any())
+            .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, RuleLookupValues.TeacherRoleCode, RuleLookupValues.TeacherSubRoles).Any())
             .WithErrorCode("CF_SubRole_Teacher_01")
             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
             {
-                { "JobRole", 3.ToString() }, 
-                { "SubRole", BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, 3, RuleLookupValues.TeacherSubRoles) }
+                { "JobRole", RuleLookupValues.TeacherRoleCode.ToString() }, 
+                { "SubRole", BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, RuleLookupValues.TeacherRoleCode, RuleLookupValues.TeacherSubRoles) }
             }));
     }
 
     private void AddSubRoleTeacher02Rule()
     {
         RuleFor(x => x.JobRole)
-            .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, 3, RuleLookupValues.TeacherSubRoles).Any())
+            .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, RuleLookupValues.TeacherRoleCode, RuleLookupValues.TeacherSubRoles).Any())
             .WithErrorCode("CF_SubRole_Teacher_02")
             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
             {
-                { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, 3, RuleLookupValues.TeacherSubRoles) },
-                { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, 3, RuleLookupValues.TeacherSubRoles) }
+                { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.TeacherRoleCode, RuleLookupValues.TeacherSubRoles) },
+                { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.TeacherRoleCode, RuleLookupValues.TeacherSubRoles) }
             }));
     }
 
@@ -86,48 +86,48 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
     private void AddSubRoleSupport01Rule()
     {
         RuleFor(x => x.JobRole)
-            .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, 4, RuleLookupValues.SupportSubRoles).Any())
+            .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, RuleLookupValues.TeachingSupportRoleCode, RuleLookupValues.SupportSubRoles).Any())
             .WithErrorCode("CF_SubRole_Support_01")
             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
             {
-                { "JobRole", 4.ToString() }, 
-                { "SubRole", BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, 4, RuleLookupValues.SupportSubRoles) }
+                { "JobRole", RuleLookupValues.TeachingSupportRoleCode.ToString() }, 
+                { "SubRole", BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, RuleLookupValues.TeachingSupportRoleCode, RuleLookupValues.SupportSubRoles) }
             }));
     }
 
     private void AddSubRoleSupport02Rule()
     {
         RuleFor(x => x.JobRole)
-            .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, 4, RuleLookupValues.SupportSubRoles).Any())
+            .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, RuleLookupValues.TeachingSupportRoleCode, RuleLookupValues.SupportSubRoles).Any())
             .WithErrorCode("CF_SubRole_Support_02")
             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
             {
-                { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, 4, RuleLookupValues.SupportSubRoles) },
-                { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, 4, RuleLookupValues.SupportSubRoles) }
+                { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.TeachingSupportRoleCode, RuleLookupValues.SupportSubRoles) },
+                { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.TeachingSupportRoleCode, RuleLookupValues.SupportSubRoles) }
             }));
     }
 
     private void AddSubRoleAdministration01Rule()
     {
         RuleFor(x => x.JobRole)
-            .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, 5, RuleLookupValues.AdministrationSubRoles).Any())
+            .Must(jobRoles => !GetJobRolesWithInvalidSubRoles(jobRoles, RuleLookupValues.AdministrationRoleCode, RuleLookupValues.AdministrationSubRoles).Any())
             .WithErrorCode("CF_SubRole_Administration_01")
             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
             {
-                { "JobRole", 5.ToString() }, 
-                { "SubRole", BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, 5, RuleLookupValues.AdministrationSubRoles) }
+                { "JobRole", RuleLookupValues.AdministrationRoleCode.ToString() }, 
+                { "SubRole", BuildSubRoleErrorParametersForInvalidSubRoles(s.JobRole, RuleLookupValues.AdministrationRoleCode, RuleLookupValues.AdministrationSubRoles) }
             }));
     }
 
     private void AddSubRoleAdministration02Rule()
     {
         RuleFor(x => x.JobRole)
-            .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, 5, RuleLookupValues.AdministrationSubRoles).Any())
+            .Must(jobRoles => !GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, RuleLookupValues.AdministrationRoleCode, RuleLookupValues.AdministrationSubRoles).Any())
             .WithErrorCode("CF_SubRole_Administration_02")
             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
             {
-                { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, 5, RuleLookupValues.AdministrationSubRoles) },
-                { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, 5, RuleLookupValues.AdministrationSubRoles) }
+                { "JobRole", BuildJobRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.AdministrationRoleCode, RuleLookupValues.AdministrationSubRoles) },
+                { "SubRole", BuildSubRoleErrorParametersForInvalidJobRoles(s.JobRole, RuleLookupValues.AdministrationRoleCode, RuleLookupValues.AdministrationSubRoles) }
             }));
     }
 

@@ -26,7 +26,6 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
         private const int MostSeniorLeaderHourlyRateMax = 513;
         private const int ManagerHourlyRateMax = 257;
         private const int TeacherHourlyRateMax = 52;
-        private const int WeeksInYear = 52;
         private readonly ICampusIdReferenceDataCache _campusIdReferenceDataCache;
         private readonly IValidator<MessageStaffDataJobRole> _roleValidator;
         private readonly IValidator<MessageStaffDataTeacherData> _teacherValidator;
@@ -97,7 +96,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
         {
             // A record with MostSeniorLeader equal to 1 also gets the management rules under the
             // Teacher rule-set name, besides the JobRole management rules added just below.
-            When(x => x.JobRole != null && x.MostSeniorLeader == 1, () =>
+            When(x => x.JobRole != null && x.MostSeniorLeader == RuleLookupValues.MostSeniorLeaderYes, () =>
             {
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.ManagementRuleSet);
                 RuleSet(RuleSetNames.Teacher.ToString(), TeacherValidationRules.ManagementRuleSet);
@@ -135,7 +134,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             // further down applies instead.
             When(x => x.FTESpecified && x.MainContract != null 
             && !RuleLookupValues.SeniorLeaderSubRoles.Contains(x.MainRole) 
-            && x.NumberContracts.Equals(1) 
+            && x.NumberContracts.Equals(RuleLookupValues.OneContract) 
             && RuleLookupValues.PermanentContractTypes.Contains(x.MainContract.ContractType), () =>
             {
                 RuleSet(RuleSetNames.MainContract.ToString(), MainContractValidationRules.ContractedHoursRuleSet);
@@ -146,17 +145,17 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             When(x => x.FTESpecified && x.FTE != 0.0M 
             && x.MainContract != null && x.MainContract.AnnualSalary != 0 
             && !RuleLookupValues.SeniorLeaderSubRoles.Contains(x.MainRole) 
-            && x.NumberContracts.Equals(1) 
+            && x.NumberContracts.Equals(RuleLookupValues.OneContract) 
             && RuleLookupValues.PermanentContractTypes.Contains(x.MainContract.ContractType), () =>
             {
                 RuleSet(RuleSetNames.MainContract.ToString(), MainContractValidationRules.AnnualSalaryRuleSet);
             });
 
-            // This applies only when there are exactly two contracts and the weekly hours are
-            // non-zero. NumberContracts.Equals(2) is false when the value is null.
+            // This applies only when there is more than one contract and the weekly hours are
+            // non-zero.
             When(x => x.MainContract != null 
             && x.MainContract.WeekContractedHours != 0.0M 
-            && x.NumberContracts.Equals(2) 
+            && x.NumberContracts.Equals(RuleLookupValues.MoreThanOneContract) 
             && !RuleLookupValues.SeniorLeaderSubRoles.Contains(x.MainRole) 
             && RuleLookupValues.PermanentContractTypes.Contains(x.MainContract.ContractType), () =>
             {
@@ -209,7 +208,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
 
             // These JobRole checks use Any, so one matching role in the list is enough to add the
             // group to the whole record.
-            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == 1), () =>
+            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == RuleLookupValues.MostSeniorLeaderRoleCode), () =>
             {
                 RuleSet(RuleSetNames.JobRole.ToString(),
                     JobRoleValidationRules.PayScaleRuleSet,
@@ -225,7 +224,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.SeniorLeaderJobRolesRuleSet);
             });
 
-            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == 2), () =>
+            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == RuleLookupValues.ManagerRoleCode), () =>
             {
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.PayScaleRuleSet, JobRoleValidationRules.PayScalePointRuleSet, JobRoleValidationRules.UPSPayBandRuleSet);
             });
@@ -235,7 +234,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.ManagerSubRolesRuleSet);
             });
 
-            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == 3), () =>
+            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == RuleLookupValues.TeacherRoleCode), () =>
             {
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.PayScaleRuleSet, JobRoleValidationRules.PayScalePointRuleSet, JobRoleValidationRules.UPSPayBandRuleSet);
             });
@@ -256,7 +255,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.TeacherSubRolesMainRoleRuleSet);
             });
 
-            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == 4), () =>
+            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == RuleLookupValues.TeachingSupportRoleCode), () =>
             {
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.PayScaleRuleSet, JobRoleValidationRules.PayScalePointRuleSet, JobRoleValidationRules.UPSPayBandRuleSet);
             });
@@ -266,7 +265,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.SupportSubRolesRuleSet);
             });
 
-            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == 5), () =>
+            When(x => x.JobRole != null && x.JobRole.Any(jobRole => jobRole.Role == RuleLookupValues.AdministrationRoleCode), () =>
             {
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.PayScaleRuleSet, JobRoleValidationRules.PayScalePointRuleSet, JobRoleValidationRules.UPSPayBandRuleSet);
             });
@@ -278,11 +277,11 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
 
             // Teacher data goes to one of two mutually exclusive groups, depending on whether any
             // job role has Role 3.
-            When(x => x.JobRole != null && x.JobRole.Any(r => r.Role == 3) && x.TeacherData != null, () => RuleSet(RuleSetNames.TeacherData.ToString(), TeacherDataValidationRules.LocalEmployerProvidedTeacherDataValidations));
+            When(x => x.JobRole != null && x.JobRole.Any(r => r.Role == RuleLookupValues.TeacherRoleCode) && x.TeacherData != null, () => RuleSet(RuleSetNames.TeacherData.ToString(), TeacherDataValidationRules.LocalEmployerProvidedTeacherDataValidations));
 
             // This covers a null JobRole list too. When no role has Role 3 and TeacherData is
             // present, the not-provided group applies.
-            When(x => (x.JobRole == null || x.JobRole.All(r => r.Role != 3)) && x.TeacherData != null, () => RuleSet(RuleSetNames.TeacherData.ToString(), TeacherDataValidationRules.LocalEmployerNotProvidedTeacherDataValidations));
+            When(x => (x.JobRole == null || x.JobRole.All(r => r.Role != RuleLookupValues.TeacherRoleCode)) && x.TeacherData != null, () => RuleSet(RuleSetNames.TeacherData.ToString(), TeacherDataValidationRules.LocalEmployerNotProvidedTeacherDataValidations));
 
             AddNINumber01Rule();
         }

@@ -5,6 +5,7 @@ using FluentValidation;
 using RALNEZO.FEW.FileProcessingService.Rules.Abstract;
 using RALNEZO.FEW.FileProcessingService.Rules.Constants;
 using RALNEZO.FEW.FileProcessingService.Model.Loose;
+using RALNEZO.FEW.ValidationConstants;
 
 namespace RALNEZO.FEW.FileProcessingService.Rules.StaffEntryToolOnly;
 /// <summary>
@@ -94,7 +95,7 @@ public class StaffEntryToolRulesValidator : AbstractFileValidationValidator<Mess
     {
         // Only a JobRole entry with Role 3 brings in this block. The block at 126 is its exact
         // opposite, so for each record one set applies and the other does not.
-        When(x => x.JobRole != null && x.JobRole.Any(r => r.Role == 3), () =>
+        When(x => x.JobRole != null && x.JobRole.Any(r => r.Role == RuleLookupValues.TeacherRoleCode), () =>
         {
             // Each rule validates the whole record so that a null TeacherData fails every check
             // instead of throwing. A value of 0 counts as not supplied, and each field reports its
@@ -134,7 +135,7 @@ public class StaffEntryToolRulesValidator : AbstractFileValidationValidator<Mess
 
         // All() is true for an empty list, so a record with no roles is held to the non-teaching
         // rules here. It also fails FD_SubRole_MA.
-        When(x => x.JobRole == null || x.JobRole.All(r => r.Role != 3), () =>
+        When(x => x.JobRole == null || x.JobRole.All(r => r.Role != RuleLookupValues.TeacherRoleCode), () =>
         {
             RuleFor(x => x)
                 .Must(x => x.TeacherData == null || x.TeacherData.MainSubjectTaught == 0)
