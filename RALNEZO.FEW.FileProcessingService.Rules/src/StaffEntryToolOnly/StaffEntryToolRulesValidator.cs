@@ -93,7 +93,7 @@ public class StaffEntryToolRulesValidator : AbstractFileValidationValidator<Mess
 
     private void CrossFieldValidationRules()
     {
-        // Only a JobRole entry with Role 3 brings in this block. The block at 126 is its exact
+        // Only a JobRole entry with Role 3 brings in this block. The block below is its exact
         // opposite, so for each record one set applies and the other does not.
         When(x => x.JobRole != null && x.JobRole.Any(r => r.Role == RuleLookupValues.TeacherRoleCode), () =>
         {
