@@ -74,7 +74,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Abstract
         /// dictionary yields no parameters.
         /// </summary>
         protected IEnumerable<IErrorMessageParameter> BuildErrorMessageParameters(Dictionary<string, string> values) => 
-            values.Select(x => new ErrorMessageParameter(x.Key, x.Value)).AsEnumerable();
+            values.Select(x => new ErrorMessageParameter(x.Key, x.Value));
 
         private void SetupRuleSets()
         {

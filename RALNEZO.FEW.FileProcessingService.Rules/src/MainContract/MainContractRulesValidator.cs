@@ -173,12 +173,12 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.MainContract
         {
             // The contract type and pay rise must each match an entry in their reference data
             // list.
-            RuleFor(s => IsValidLookup(ReferenceDataKeys.MainContractType, (int?)s.ContractType))
+            RuleFor(s => IsValidLookup(ReferenceDataKeys.MainContractType, s.ContractType))
                 .Equal(true)
                 .WithErrorCode("BR_ContractType_01")
                 .WithState(s => BuildErrorMessageParameters("ContractType", s.ContractType));
 
-            RuleFor(s => IsValidLookup(ReferenceDataKeys.PayRise, (int?)s.PayRise))
+            RuleFor(s => IsValidLookup(ReferenceDataKeys.PayRise, s.PayRise))
                 .Equal(true)
                 .WithState(s => BuildErrorMessageParameters("PayRise", s.PayRise))
                 .WithErrorCode("BR_PayRise_01");

@@ -26,11 +26,11 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
             // that code.
             RuleFor(x => x.TeacherData.ParticipatedInTelviLioProgrammes)
              .Null()
-             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>(new KeyValuePair<string, string>[] { new(nameof(s.TeacherData.ParticipatedInTelviLioProgrammes), GetTelviLioProgrammesParticipatedIn(s.TeacherData.ParticipatedInTelviLioProgrammes)) })))
+             .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string> { { nameof(s.TeacherData.ParticipatedInTelviLioProgrammes), GetTelviLioProgrammesParticipatedIn(s.TeacherData.ParticipatedInTelviLioProgrammes) } }))
              .WithErrorCode("CF_ParticpatedInTelviLioProgrammes_02");
         }
 
-        private object CF_ParticpatedInTelviLioProgrammes_02(MessageStaffData s) => BuildErrorMessageParameters(new Dictionary<string, string>(new KeyValuePair<string, string>[] { new(nameof(s.TeacherData.ParticipatedInTelviLioProgrammes), GetTelviLioProgrammesParticipatedIn(s.TeacherData.ParticipatedInTelviLioProgrammes)) }));
+        private object CF_ParticpatedInTelviLioProgrammes_02(MessageStaffData s) => BuildErrorMessageParameters(new Dictionary<string, string> { { nameof(s.TeacherData.ParticipatedInTelviLioProgrammes), GetTelviLioProgrammesParticipatedIn(s.TeacherData.ParticipatedInTelviLioProgrammes) } });
 
         /// <summary>
         /// Builds the field name and value reported with the error code of the same name.

@@ -100,7 +100,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
 
             RuleFor(x => x.MainContract.HourlyRate)
                 .LessThanOrEqualTo(MostSeniorLeaderHourlyRateMax)
-                .WithState(s => BuildErrorMessageParameters($"HourlyRate", s.MainContract.HourlyRate))
+                .WithState(s => BuildErrorMessageParameters("HourlyRate", s.MainContract.HourlyRate))
                 .WithErrorCode("CF_HourlyRate_01")
                 .WithSeverity(Severity.Warning);
         }
@@ -109,13 +109,13 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
         {
             RuleFor(x => x.MainContract.AnnualSalary)
                 .LessThanOrEqualTo(ManagerSalaryMax)
-                .WithState(s => BuildErrorMessageParameters($"AnnualSalary", s.MainContract.AnnualSalary))
+                .WithState(s => BuildErrorMessageParameters("AnnualSalary", s.MainContract.AnnualSalary))
                 .WithErrorCode("CF_AnnualSalary_02")
                 .WithSeverity(Severity.Warning);
 
             RuleFor(x => x.MainContract.HourlyRate)
                 .LessThanOrEqualTo(ManagerHourlyRateMax)
-                .WithState(s => BuildErrorMessageParameters($"HourlyRate", s.MainContract.HourlyRate))
+                .WithState(s => BuildErrorMessageParameters("HourlyRate", s.MainContract.HourlyRate))
                 .WithErrorCode("CF_HourlyRate_02")
                 .WithSeverity(Severity.Warning);
         }
@@ -124,13 +124,13 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
         {
             RuleFor(x => x.MainContract.AnnualSalary)
                 .LessThanOrEqualTo(TeacherSalaryMax)
-                .WithState(s => BuildErrorMessageParameters($"AnnualSalary", s.MainContract.AnnualSalary))
+                .WithState(s => BuildErrorMessageParameters("AnnualSalary", s.MainContract.AnnualSalary))
                 .WithErrorCode("CF_AnnualSalary_03")
                 .WithSeverity(Severity.Warning);
 
             RuleFor(x => x.MainContract.HourlyRate)
                 .LessThanOrEqualTo(TeacherHourlyRateMax)
-                .WithState(s => BuildErrorMessageParameters($"HourlyRate", s.MainContract.HourlyRate))
+                .WithState(s => BuildErrorMessageParameters("HourlyRate", s.MainContract.HourlyRate))
                 .WithErrorCode("CF_HourlyRate_03")
                 .WithSeverity(Severity.Warning);
         }

@@ -18,14 +18,14 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
             {
                 // Allows 1 to 100 characters, excluding digits, CR, LF, tab, pipe and double
                 // quote.
-                _ = RuleFor(l => l.FirstName)
+                RuleFor(l => l.FirstName)
                     .MatchesRegex("^[^0-9\\r\\n\\t|\"]{1,100}$")
                     .WithState(s => BuildErrorMessageParameters(nameof(s.FirstName), s.FirstName))
                     .WithErrorCode("BR_FirstName_01");
             });
 
         // LastName
-        _ = RuleFor(l => l.LastName)
+        RuleFor(l => l.LastName)
             .MatchesRegex("^[^0-9\\r\\n\\t|\"]{1,100}$").When(s => s.LastName is not null)
             .WithState(s => BuildErrorMessageParameters(nameof(s.LastName), s.LastName))
             .WithErrorCode("BR_LastName_01");
@@ -33,25 +33,25 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
         // Rejects the listed two-letter prefixes. The first letter may not be D, F, I, Q, U or V,
         // and the second may not be D, F, I, O, Q, U or V. The six digits come either packed
         // together or as space-separated pairs, with an optional A-D or space suffix.
-        _ = RuleFor(l => l.NINumber)
+        RuleFor(l => l.NINumber)
             .MatchesRegex("^(?!BG)(?!GB)(?!KN)(?!NK)(?!NT)(?!TN)(?!ZZ)(?![DFIQUV])[A-Z](?![DFIOQUV])[A-Z](\\d{6}([A-D ])?|\\s\\d{2}\\s\\d{2}\\s\\d{2}(\\s[A-D ])?)$").When(s => s.NINumber is not null)
             .WithState(s => BuildErrorMessageParameters(nameof(s.NINumber), s.NINumber))
             .WithErrorCode("FD_NINumber_01");
 
         // A birth date exactly 80 years before the academic year start fails, because the
         // comparison is strict. This check only warns, while the 100-year check below is an error.
-        _ = RuleFor(l => RuleLookupValues.AcademicYearStart.AddYears(-80) < DateOnly.FromDateTime(l.DateOfBirth))
+        RuleFor(l => RuleLookupValues.AcademicYearStart.AddYears(-80) < DateOnly.FromDateTime(l.DateOfBirth))
             .Equal(true).When(l => DateOnly.FromDateTime(l.DateOfBirth) != DateOnly.MinValue)
             .WithState(s => BuildErrorMessageParameters(nameof(s.DateOfBirth), s.DateOfBirth))
             .WithErrorCode("BR_DateOfBirth_01").WithSeverity(Severity.Warning);
 
-        _ = RuleFor(l => RuleLookupValues.AcademicYearStart.AddYears(-100) < DateOnly.FromDateTime(l.DateOfBirth))
+        RuleFor(l => RuleLookupValues.AcademicYearStart.AddYears(-100) < DateOnly.FromDateTime(l.DateOfBirth))
             .Equal(true).When(l => DateOnly.FromDateTime(l.DateOfBirth) != DateOnly.MinValue)
             .WithState(s => BuildErrorMessageParameters(nameof(s.DateOfBirth), s.DateOfBirth))
             .WithErrorCode("BR_DateOfBirth_02");
         // No default-date guard is needed here, because DateOnly.MinValue always satisfies the
         // 16-year bound.
-        _ = RuleFor(l => RuleLookupValues.AcademicYearEnd.AddYears(-16) >= DateOnly.FromDateTime(l.DateOfBirth)).Equal(
+        RuleFor(l => RuleLookupValues.AcademicYearEnd.AddYears(-16) >= DateOnly.FromDateTime(l.DateOfBirth)).Equal(
                 true).WithState(s => BuildErrorMessageParameters(nameof(s.DateOfBirth), s.DateOfBirth))
             .WithErrorCode("BR_DateOfBirth_03");
 
@@ -62,12 +62,12 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
             {
                 // Employment start must be no later than the academic year end and no earlier than
                 // 70 years before the academic year start.
-                _ = RuleFor(s => DateOnly.FromDateTime(s.EmploymentStartDate))
+                RuleFor(s => DateOnly.FromDateTime(s.EmploymentStartDate))
                     .LessThanOrEqualTo(RuleLookupValues.AcademicYearEnd)
                     .WithState(s => BuildErrorMessageParameters(nameof(s.EmploymentStartDate), s.EmploymentStartDate))
                     .WithErrorCode("BR_EmploymentStartDate_02");
 
-                _ = RuleFor(s => DateOnly.FromDateTime(s.EmploymentStartDate)).GreaterThanOrEqualTo(
+                RuleFor(s => DateOnly.FromDateTime(s.EmploymentStartDate)).GreaterThanOrEqualTo(
                         RuleLookupValues.AcademicYearStart.AddYears(-70))
                     .WithState(s => BuildErrorMessageParameters(nameof(s.EmploymentStartDate), s.EmploymentStartDate))
                     .WithErrorCode("BR_EmploymentStartDate_03");
@@ -126,11 +126,11 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
             () =>
             {
                 // An empty JobRole array fails, because at least one entry must have Role 1.
-                _ = RuleFor(x => x.JobRole.Any(y => y.Role == RuleLookupValues.MostSeniorLeaderRoleCode)).Equal(true)
+                RuleFor(x => x.JobRole.Any(y => y.Role == RuleLookupValues.MostSeniorLeaderRoleCode)).Equal(true)
                     .WithErrorCode("CF_MostSeniorLeader_01");
 
                 // The error parameters list every sub-role, not only those equal to MainRole.
-                _ = RuleFor(x => x.JobRole.Where(y => y.SubRole == x.MainRole))
+                RuleFor(x => x.JobRole.Where(y => y.SubRole == x.MainRole))
                     .NotExists()
                     .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string>
                     {
@@ -163,8 +163,7 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
         int roleCode,
         HashSet<int> subRoleCodes)
     {
-        var jobRolesWithInvalidSubRoles = GetJobRolesWithInvalidSubRoles(jobRoles, roleCode, subRoleCodes);
-        return string.Join(",", jobRolesWithInvalidSubRoles.Select(jobRole => jobRole.SubRole));
+        return string.Join(",", GetJobRolesWithInvalidSubRoles(jobRoles, roleCode, subRoleCodes).Select(jobRole => jobRole.SubRole));
     }
 
     private IEnumerable<MessageStaffDataJobRole> GetJobRolesWithInvalidSubRoles(
@@ -179,14 +178,12 @@ public partial class StaffValidator : AbstractFileValidationValidator<MessageSta
 
     private string BuildJobRoleErrorParametersForInvalidJobRoles(MessageStaffDataJobRole[] jobRoles, int roleCode, HashSet<int> subRoleCodes)
     {
-        var jobRolesWithInvalidSubRoles = GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, roleCode, subRoleCodes);
-        return string.Join(",", jobRolesWithInvalidSubRoles.Select(jobRole => jobRole.Role));
+        return string.Join(",", GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, roleCode, subRoleCodes).Select(jobRole => jobRole.Role));
     }
 
     private string BuildSubRoleErrorParametersForInvalidJobRoles(MessageStaffDataJobRole[] jobRoles, int roleCode, HashSet<int> subRoleCodes)
     {
-        var jobRolesWithInvalidSubRoles = GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, roleCode, subRoleCodes);
-        return string.Join(",", jobRolesWithInvalidSubRoles.Select(jobRole => jobRole.SubRole));
+        return string.Join(",", GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(jobRoles, roleCode, subRoleCodes).Select(jobRole => jobRole.SubRole));
     }
 
     private IEnumerable<MessageStaffDataJobRole> GetJobRolesWithSubRolesNotContainedWithinSpecifiedRole(

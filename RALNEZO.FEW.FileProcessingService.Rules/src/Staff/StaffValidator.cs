@@ -247,10 +247,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
 
             // This tests the same condition as the block above and adds the main-role checks for
             // teacher sub-roles.
-            When(x =>
-            {
-                return x.JobRole != null && x.JobRole.Any(jobRole => RuleLookupValues.TeacherSubRoles.Contains(jobRole.SubRole));
-            }, () =>
+            When(x => x.JobRole != null && x.JobRole.Any(jobRole => RuleLookupValues.TeacherSubRoles.Contains(jobRole.SubRole)), () =>
             {
                 RuleSet(RuleSetNames.JobRole.ToString(), JobRoleValidationRules.TeacherSubRolesMainRoleRuleSet);
             });
