@@ -13,17 +13,16 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
     public partial class StaffValidator : AbstractFileValidationValidator<MessageStaffData>
     {
         /// <summary>
-        /// This overload reports the field name with an empty value. The rule method of the same
-        /// name reports the formatted programmes value.
+        /// Reports the field name with an empty value, while AddParticipatedInTelviLioProgrammes02Rule
+        /// reports the formatted programmes value.
         /// </summary>
         private object CF_StaffData_02(MessageStaffData s) => BuildErrorMessageParameters(nameof(s.TeacherData.ParticipatedInTelviLioProgrammes), string.Empty);
 
-        private void CF_StaffData_02()
+        private void AddParticipatedInTelviLioProgrammes02Rule()
         {
-            // Fails whenever ParticipatedInTelviLioProgrammes holds any value, and reports the code
-            // CF_ParticpatedInTelviLioProgrammes_02 rather than this method's name. The reported value
-            // goes through GetTelviLioProgrammesParticipatedIn, the same as the builder named after
-            // that code.
+            // Fails whenever ParticipatedInTelviLioProgrammes holds any value. The reported value goes
+            // through GetTelviLioProgrammesParticipatedIn, the same as the builder named after the
+            // code.
             RuleFor(x => x.TeacherData.ParticipatedInTelviLioProgrammes)
              .Null()
              .WithState(s => BuildErrorMessageParameters(new Dictionary<string, string> { { nameof(s.TeacherData.ParticipatedInTelviLioProgrammes), GetTelviLioProgrammesParticipatedIn(s.TeacherData.ParticipatedInTelviLioProgrammes) } }))

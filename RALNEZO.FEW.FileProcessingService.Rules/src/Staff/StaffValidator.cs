@@ -355,7 +355,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
                     break;
                 case TeacherDataValidationRules.LocalEmployerNotProvidedTeacherDataValidations:
                     CF_TeacherData_02();
-                    CF_StaffData_02();
+                    AddParticipatedInTelviLioProgrammes02Rule();
                     break;
             }
         }
