@@ -5,7 +5,7 @@ namespace RALNEZO.FEW.ValidationConstants;
 public class RuleLookupItemsList
 {
     /// <summary>
-    /// Filled once by the static constructor, and none of the members shown add or remove items
+    /// Filled once by the static constructor, and none of the members add or remove items
     /// afterwards.
     /// </summary>
     private static readonly List<RuleLookupItem> _ruleLookupItems;

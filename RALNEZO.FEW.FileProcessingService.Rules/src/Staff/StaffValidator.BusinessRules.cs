@@ -108,7 +108,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
                 .LessThanOrEqualTo(WarningFTEValue)
                .WithState(s => BuildErrorMessageParameters(nameof(s.FTE), s.FTE))
                .WithErrorCode("BR_FTE_01")
-               .WithSeverity(FluentValidation.Severity.Warning);
+               .WithSeverity(Severity.Warning);
 
             RuleFor(s => s.FTE)
                 .LessThanOrEqualTo(ErrorFTEValue)
@@ -147,7 +147,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
                 .LessThanOrEqualTo(RuleLookupValues.AcademicYearEnd)
                .WithState(s => BuildErrorMessageParameters(nameof(s.EmploymentEndDate), s.EmploymentEndDate))
                .WithErrorCode("BR_EmploymentEndDate_02")
-               .WithSeverity(FluentValidation.Severity.Warning);
+               .WithSeverity(Severity.Warning);
 
             RuleFor(s => DateOnly.FromDateTime(s.EmploymentEndDate))
                 .LessThanOrEqualTo(RuleLookupValues.AcademicYearEnd.AddMonths(3))
@@ -187,7 +187,7 @@ namespace RALNEZO.FEW.FileProcessingService.Rules.Staff
                .Equal(true)
                .WithState(s => BuildErrorMessageParameters(nameof(s.CurrentPositionDuration), s.CurrentPositionDuration))
                .WithErrorCode("BR_CurrentPositionDuration_02")
-               .WithSeverity(FluentValidation.Severity.Warning);
+               .WithSeverity(Severity.Warning);
         }
 
         private object BR_CurrentPositionDuration_02(MessageStaffData s) => BuildErrorMessageParameters(nameof(s.CurrentPositionDuration), s.CurrentPositionDuration);
